@@ -191,7 +191,7 @@ public sealed class SelectionPanel2 : UserControl
                         index++;
                         hasFirstSample = true;
                     }
-                    if (((Directory.Exists(path + Strings.fo(-1338372484)) &&
+                    else if (((Directory.Exists(path + Strings.fo(-1338372484)) &&
                           File.Exists(path + Strings.fo(-1338372496))) &&
                          ((File.Exists(path + Strings.fo(-1338372562)) ||
                            File.Exists(path + Strings.fo(-1338372582))))))

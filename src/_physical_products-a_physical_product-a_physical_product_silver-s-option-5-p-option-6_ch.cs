@@ -301,6 +301,7 @@ public sealed class VersionListPanel : UserControl {
         linkHome.TabIndex = 1;
         ((Label) linkHome).TabStop = true;
         ((Control) linkHome).Text = "Buy a license from here";
+        linkHome.LinkClicked += new LinkLabelLinkClickedEventHandler(linkHome_LinkClicked);
         lblNotLicensed.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
         lblNotLicensed.Location = new Point(35, 13);
         ((Control) lblNotLicensed).Name = "label1";
@@ -317,6 +318,13 @@ public sealed class VersionListPanel : UserControl {
         pNotLicensed.ResumeLayout(false);
         pNotLicensed.PerformLayout();
         ResumeLayout(false);
+    }
+
+    /// <summary>
+    /// Opens the link with the system's default handler for the URL.
+    /// </summary>
+    private void linkHome_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+        Process.Start("https://vendor.example/appnote/app.php?id=bcp_21_01");
     }
 
     public string GetTitleText() {
@@ -337,10 +345,12 @@ public sealed class VersionListPanel : UserControl {
 
     /// <summary>
     /// Appends one code per older install whose folder holds BarcodePrinterApp.exe, checked oldest
-    /// first, so list order matches ascending version. Codes are never cleared, so a second call
-    /// adds duplicates to both VersionCodes and the list box.
+    /// first, so list order matches ascending version. Each call starts from an empty VersionCodes
+    /// and list box, so calling it again when the page is shown again lists each version once.
     /// </summary>
     public void DetectInstalledVersions() {
+        VersionCodes.Clear();
+        lboVersions.Items.Clear();
         string basePath = Paths.GetVersion2005Folder();
         // A null or empty folder means that version is not recorded; it is skipped without
         // touching the file system.
