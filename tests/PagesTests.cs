@@ -132,11 +132,11 @@ public sealed class PagesTests {
               cSamples + Strings.fo(-1338372562), dSamples + Strings.fo(-1338372496), dSamples + Strings.fo(-1338372582));
         Touch(e + Strings.fo(-1338367015), e + Strings.fo(-1338367553));
         Record("ey", e);
-        Func<string, string, string> entry = (type, folder) => Element(-1338373110, Element(-1338373095, type) + Element(-1338372915, folder));
-        Func<string, string, string, string> labelled = (type, label, folder) =>
-            Element(-1338373110, Element(-1338373095, type) + Element(-1338372865, label) + Element(-1338372915, folder));
-        File.WriteAllText(program + ".xml", "<list>" + entry(Strings.fo(-1338373436), a) + labelled("ordinary", "c", c)
-                          + entry(Strings.fo(-1338373458), b) + labelled("ordinary", "d", d) + "</list>");
+        Func<string, string, string, string> entry = (type, label, folder) => Element(-1338373110, Element(-1338373095, type)
+            + (label == null ? string.Empty : Element(-1338372865, label)) + Element(-1338372915, folder));
+        // b follows c, which has both samples, so that moving on twice past c would skip b's check.
+        File.WriteAllText(program + ".xml", "<list>" + entry(Strings.fo(-1338373436), null, a) + entry("ordinary", "c", c)
+                          + entry(Strings.fo(-1338373458), null, b) + entry("ordinary", "d", d) + "</list>");
 
         var page = new SelectionPanel2();
         page.LoadEntries();
