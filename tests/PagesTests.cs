@@ -90,7 +90,8 @@ public sealed class PagesTests {
 
     [Fact]
     public void VersionListPanelListsEachRecordedInstallOnceOrTheNotLicensedNotice() {
-        foreach (string year in new[] { "2008", "2012", "2019" }) {
+        string[] recorded = { "2008", "2012", "2019" };
+        foreach (string year in recorded) {
             Directory.CreateDirectory(Path.Combine(Root, year));
             Record(year, Path.Combine(Root, year));
         }
@@ -104,7 +105,7 @@ public sealed class PagesTests {
             Assert.False(Find<Panel>(page, "pNotLicensed").Visible);
         }
 
-        foreach (string year in new[] { "2008", "2012", "2019" }) {
+        foreach (string year in recorded) {
             Forget(year);
         }
         var empty = new VersionListPanel();
