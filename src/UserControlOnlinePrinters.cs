@@ -265,6 +265,15 @@ public sealed class SelectionPanel2 : UserControl
         this.UpdateChecked();
     }
 
+    private void checkedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
+    {
+        // ItemCheck comes before the box changes, so the lists are rebuilt once it has.
+        if (this.IsHandleCreated)
+        {
+            this.BeginInvoke(new MethodInvoker(this.UpdateChecked));
+        }
+    }
+
     private void UpdateChecked()
     {
         this.CheckedNames.Clear();
@@ -350,6 +359,7 @@ public sealed class SelectionPanel2 : UserControl
         this.checkedListBox.Size = new System.Drawing.Size(498, 172);
         this.checkedListBox.TabIndex = 6;
         this.checkedListBox.SelectedIndexChanged += new EventHandler(this.checkedListBox_SelectedIndexChanged);
+        this.checkedListBox.ItemCheck += new ItemCheckEventHandler(this.checkedListBox_ItemCheck);
         this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.panelSelection);

@@ -145,8 +145,18 @@ public sealed class PagesTests {
         Assert.Equal(new[] { Strings.fo(-1338372931), "c", "d", Strings.fo(-1338372415) }, page.CheckedLabels);
         Assert.Equal(new[] { programFiles, c + separator + Strings.fo(-1338373277), d + separator + Strings.fo(-1338373330), e },
                      page.CheckedPaths);
-        Assert.Equal(4, Find<CheckedListBox>(page, Strings.fo(-1338376184)).CheckedItems.Count);
+        var list = Find<CheckedListBox>(page, Strings.fo(-1338376184));
+        Assert.Equal(4, list.CheckedItems.Count);
         Assert.True(Find<Panel>(page, Strings.fo(-1338376131)).Visible);
+        // Unchecking the entry that is already selected leaves it out of the checked lists too.
+        using (var form = new Form()) {
+            form.Controls.Add(page);
+            form.Show();
+            list.SelectedIndex = 0;
+            list.SetItemChecked(0, false);
+            Application.DoEvents();
+            Assert.Equal(new[] { "ordinary", "ordinary", Strings.fo(-1338373383) }, page.CheckedNames);
+        }
 
         File.WriteAllText(program + ".xml", string.Empty);
         Forget("ey");
