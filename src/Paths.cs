@@ -13,8 +13,8 @@ public sealed class Paths {
     public static string GetVersion2017Folder() => ReadInstallFolder("2017");
     public static string GetVersion2019Folder() => ReadInstallFolder("2019");
     public static string GetVersion2022Folder() => ReadInstallFolder("2022");
-    public static string ey() => ReadInstallFolder("ey");
-    public static string ex() => ReadInstallFolder("ex");
+    public static string GetFirstInstallFolder() => ReadInstallFolder("ey");
+    public static string GetSecondInstallFolder() => ReadInstallFolder("ex");
 
     private static string ReadInstallFolder(string name) {
         using (RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\BarcodePrinterApp\\" + name)) {

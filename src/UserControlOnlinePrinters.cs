@@ -214,7 +214,7 @@ public sealed class SelectionPanel2 : UserControl
         {
             process.Dispose();
         }
-        installPath = global::Paths.ey();
+        installPath = global::Paths.GetFirstInstallFolder();
         string firstPath = installPath;
         if (!(string.IsNullOrEmpty(firstPath) ||
               (!File.Exists(firstPath + Strings.fo(-1338367015)) ||
@@ -225,7 +225,7 @@ public sealed class SelectionPanel2 : UserControl
             this.Labels.Add(Strings.fo(-1338372415));
             this.Paths.Add(firstPath);
         }
-        installPath = global::Paths.ex();
+        installPath = global::Paths.GetSecondInstallFolder();
         string secondPath = installPath;
         if (!(string.IsNullOrEmpty(secondPath) ||
               (!File.Exists(secondPath + Strings.fo(-1338367015)) ||
