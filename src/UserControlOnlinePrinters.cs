@@ -50,19 +50,11 @@ public sealed class SelectionPanel2 : UserControl
 
     public void LoadEntries()
     {
-        string installPath = null;
-        XmlReader reader = null;
-        MemoryStream stream = null;
-        string elementName = null;
-        string output = null;
-        byte[] bytes = null;
-        string shortcutsFolder = null;
         var process =
             new Process();
         try
         {
-            shortcutsFolder = Path.GetDirectoryName(Application.ExecutablePath) + Strings.fo(-1338367004);
-            string folder = shortcutsFolder;
+            string folder = Path.GetDirectoryName(Application.ExecutablePath) + Strings.fo(-1338367004);
             process.StartInfo.FileName = folder + Strings.fo(-1338373005);
             process.StartInfo.Arguments = Strings.fo(-1338373055);
             process.StartInfo.UseShellExecute = false;
@@ -70,48 +62,41 @@ public sealed class SelectionPanel2 : UserControl
             process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process.StartInfo.CreateNoWindow = true;
             process.Start();
-            string standardOutput = process.StandardOutput.ReadToEnd();
+            string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
-            output = standardOutput;
             if (!string.IsNullOrEmpty(output))
             {
                 string connectionType = null;
                 string path = null;
-                var memoryStream =
+                var stream =
                     new MemoryStream();
-                stream = memoryStream;
                 try
                 {
-                    byte[] utf8Bytes =
+                    byte[] bytes =
                         Encoding.UTF8.GetBytes(output);
-                    bytes = utf8Bytes;
                     stream.Write(bytes, 0, bytes.Length);
                     stream.Position = 0L;
-                    XmlReader xmlReader =
+                    XmlReader reader =
                         XmlReader.Create(stream);
-                    reader = xmlReader;
                     try
                     {
                         while (reader.Read())
                         {
                             if (reader.IsStartElement())
                             {
-                                string name =
+                                string elementName =
                                     reader.Name;
-                                elementName = name;
-                                string currentName = elementName;
-                                if (currentName == Strings.fo(-1338373110))
+                                if (elementName == Strings.fo(-1338373110))
                                 {
                                     this.Names.Add(string.Empty);
                                     this.Labels.Add(string.Empty);
                                     this.Paths.Add(string.Empty);
                                     continue;
                                 }
-                                if (currentName == Strings.fo(-1338373095))
+                                if (elementName == Strings.fo(-1338373095))
                                 {
-                                    string value =
+                                    connectionType =
                                         reader.ReadString();
-                                    connectionType = value;
                                     this.Names[this.Names.Count - 1] = connectionType;
                                     if (connectionType == Strings.fo(-1338373436))
                                     {
@@ -131,12 +116,12 @@ public sealed class SelectionPanel2 : UserControl
                                     }
                                     continue;
                                 }
-                                if (currentName == Strings.fo(-1338372865))
+                                if (elementName == Strings.fo(-1338372865))
                                 {
                                     this.Labels[this.Labels.Count - 1] = reader.ReadString();
                                     continue;
                                 }
-                                if (currentName == Strings.fo(-1338372915))
+                                if (elementName == Strings.fo(-1338372915))
                                 {
                                     path = reader.ReadString();
                                     this.Paths[this.Paths.Count - 1] = path + (path.EndsWith(Strings.fo(-1338367004))
@@ -214,8 +199,7 @@ public sealed class SelectionPanel2 : UserControl
         {
             process.Dispose();
         }
-        installPath = global::Paths.GetFirstInstallFolder();
-        string firstPath = installPath;
+        string firstPath = global::Paths.GetFirstInstallFolder();
         if (!(string.IsNullOrEmpty(firstPath) ||
               (!File.Exists(firstPath + Strings.fo(-1338367015)) ||
                !((File.Exists(firstPath + Strings.fo(-1338367818)) ||
@@ -225,8 +209,7 @@ public sealed class SelectionPanel2 : UserControl
             this.Labels.Add(Strings.fo(-1338372415));
             this.Paths.Add(firstPath);
         }
-        installPath = global::Paths.GetSecondInstallFolder();
-        string secondPath = installPath;
+        string secondPath = global::Paths.GetSecondInstallFolder();
         if (!(string.IsNullOrEmpty(secondPath) ||
               (!File.Exists(secondPath + Strings.fo(-1338367015)) ||
                !((File.Exists(secondPath + Strings.fo(-1338367818)) ||
@@ -392,9 +375,8 @@ public sealed class TextViewerForm : Form
 
     private void TextViewerForm_Load(object sender, EventArgs e)
     {
-        string rtf = Strings.fo(-1338376173);
         var stream =
-            new MemoryStream(Encoding.ASCII.GetBytes(rtf));
+            new MemoryStream(Encoding.ASCII.GetBytes(Strings.fo(-1338376173)));
         this.richTextBox.LoadFile(stream, RichTextBoxStreamType.RichText);
     }
 
